@@ -54,7 +54,7 @@ public static class Epom
         {
             AndroidJavaClass clientUnityPlugin = new AndroidJavaClass("com.adclient.android.sdk.unity.AdClientUnityPlugin");
     
-            string sdkVersion = clientUnityPlugin.Call<string>("getSDKVersion");
+            string sdkVersion = clientUnityPlugin.CallStatic<string>("getSDKVersion");
             sdkName = "Android SDK v" + sdkVersion;
         }
         return sdkName;

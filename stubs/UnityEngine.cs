@@ -64,8 +64,13 @@ namespace UnityEngine
             type = typeof(AndroidJavaClass).Assembly.GetType(className, true);
         }
 
-        // Stands for the class itself, so the method called is the static one of that name.
+        // Call reaches the java.lang.Class object, which has none of the class's own methods.
         public T Call<T>(string methodName, params object[] args)
+        {
+            throw new MissingMethodException("java.lang.Class", methodName);
+        }
+
+        public T CallStatic<T>(string methodName, params object[] args)
         {
             return (T)type.GetMethod(methodName).Invoke(null, args);
         }
