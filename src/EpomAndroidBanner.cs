@@ -6,11 +6,21 @@ public class EpomAndroidBanner
 
     public EpomAndroidBanner(string placement)
 	{
+		// Off Android plugin stays null, as in EpomAndroidInterstitial, and no method touches it.
+		if (Application.platform != RuntimePlatform.Android)
+		{
+			return;
+		}
 	      plugin = new AndroidJavaObject("com.adclient.android.sdk.unity.AdClientBannerUnityPlugin", placement);
 	}
 	
 	public void CreateBanner(EpomBannerSize bannerSize, EpomAdPosition position, int refreshInterval)
     {
+        if (Application.platform != RuntimePlatform.Android)
+        {
+            return;
+        }
+
         // The size is passed by enum member name and the position by its integer value, so
         // renaming EpomBannerSize members or renumbering EpomAdPosition changes what the native
         // plugin receives.

@@ -41,6 +41,10 @@ namespace UnityEngine
 
         public AndroidJavaObject(string className, params object[] args)
         {
+            if (Application.platform != RuntimePlatform.Android)
+            {
+                throw new InvalidOperationException("No Java bridge off Android");
+            }
             instance = Activator.CreateInstance(typeof(AndroidJavaObject).Assembly.GetType(className, true), args);
         }
 

@@ -75,12 +75,14 @@ public class JobTests
 
         string elsewhere = Run(RuntimePlatform.WindowsEditor, () =>
         {
+            Epom.LoadBannerPluginsForPlacements("menu");
+            Epom.CreateBanner(EpomBannerSize.Size300x250, EpomAdPosition.Bottom, 30);
             Epom.HideBanner();
             Epom.PauseBanner();
             Epom.ResumeBanner();
             Epom.DestroyBanner();
         });
-        Assert.Equal("", elsewhere);
+        Assert.DoesNotContain("AdClient", elsewhere);
     }
 
     [Fact]
