@@ -13,9 +13,9 @@ public class touchlook1 : MonoBehaviour
     {
         rotateX = look.RotationSensitivity.x;
         rotateY = look.RotationSensitivity.y;
-        // The sliders start at the raw speeds, and Update adds its offsets on top of them.
-        SliderX.value = rotateX;
-        SliderY.value = rotateY;
+        // The sliders start at the speeds less Update's offsets, so the first frame keeps them.
+        SliderX.value = rotateX - 5;
+        SliderY.value = rotateY - 0.2f;
     }
 
     // Update is called once per frame

@@ -36,7 +36,7 @@ public class JobTests
     }
 
     [Fact]
-    public void SlidersStartAtTheLookSpeedsAndUpdateSetsThemWithOffsets()
+    public void SlidersKeepTheLookSpeedsAndUpdateSetsThemWithOffsets()
     {
         vp_UITouchLook look = new vp_UITouchLook();
         look.RotationSensitivity.x = 2;
@@ -46,8 +46,9 @@ public class JobTests
         MethodInfo update = typeof(touchlook1).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic);
 
         start.Invoke(touchLook, null);
-        Assert.Equal(2f, touchLook.SliderX.value);
-        Assert.Equal(0.4f, touchLook.SliderY.value);
+        update.Invoke(touchLook, null);
+        Assert.Equal(2f, look.RotationSensitivity.x);
+        Assert.Equal(0.4f, look.RotationSensitivity.y, 5);
 
         touchLook.SliderX.value = 3;
         touchLook.SliderY.value = 0.5f;
