@@ -68,12 +68,6 @@ namespace UnityEngine
             type = typeof(AndroidJavaClass).Assembly.GetType(className, true);
         }
 
-        // Call reaches the java.lang.Class object, which has none of the class's own methods.
-        public T Call<T>(string methodName, params object[] args)
-        {
-            throw new MissingMethodException("java.lang.Class", methodName);
-        }
-
         public T CallStatic<T>(string methodName, params object[] args)
         {
             return (T)type.GetMethod(methodName).Invoke(null, args);
