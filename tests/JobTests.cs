@@ -60,7 +60,7 @@ public class JobTests
     [Fact]
     public void BannerCallsReachTheNativePluginOnAndroidOnly()
     {
-        string android = Run(RuntimePlatform.Android, () =>
+        Action bannerCalls = () =>
         {
             Epom.LoadBannerPluginsForPlacements("menu");
             Epom.CreateBanner(EpomBannerSize.Size300x250, EpomAdPosition.Bottom, 30);
@@ -68,21 +68,14 @@ public class JobTests
             Epom.PauseBanner();
             Epom.ResumeBanner();
             Epom.DestroyBanner();
-        });
+        };
+        string android = Run(RuntimePlatform.Android, bannerCalls);
         foreach (string call in new[] { "createBanner Size300x250 1 30", "hideBanner", "pause", "resume", "destroy" })
         {
             Assert.Contains("AdClientBannerUnityPlugin [menu] " + call + Environment.NewLine, android);
         }
 
-        string elsewhere = Run(RuntimePlatform.WindowsEditor, () =>
-        {
-            Epom.LoadBannerPluginsForPlacements("menu");
-            Epom.CreateBanner(EpomBannerSize.Size300x250, EpomAdPosition.Bottom, 30);
-            Epom.HideBanner();
-            Epom.PauseBanner();
-            Epom.ResumeBanner();
-            Epom.DestroyBanner();
-        });
+        string elsewhere = Run(RuntimePlatform.WindowsEditor, bannerCalls);
         Assert.DoesNotContain("AdClient", elsewhere);
     }
 
